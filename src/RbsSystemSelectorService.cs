@@ -1,0 +1,13 @@
+using Autodesk.Revit.DB;
+using Autodesk.Revit.UI;
+using System.Windows.Controls;
+
+namespace UIFrameworkServices
+{
+    /// <summary>
+    /// Has no members here; it is a named type in the service namespace.
+    /// </summary>
+    public class RbsSystemSelectorService
+    {
+    }
+}
