@@ -46,7 +46,7 @@ namespace UIFrameworkServices
             unsafe
             {
                 // Setting this field is the only work done here; no native call is made.
-                mMinWidth = 1;
+                RevitMainFrm_mMinWidth = 1;
             }
         }
 

@@ -1,0 +1,7 @@
+namespace UIFrameworkServices
+{
+    public partial class InfoCenterService
+    {
+        private static RVT_PRODUCT_ICON_INFO m_icon;
+    }
+}
