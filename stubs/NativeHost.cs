@@ -47,16 +47,13 @@ public static class NativeHost
 
     public static int SendMessageW(int hwnd, uint msg, uint wParam, int lParam)
     {
-        wWnd wnd = window(hwnd);
-        if (wnd == null)
-            return 0;
-        if (msg == BM_GETSTATE)
+        if (msg != BM_GETSTATE)
         {
-            WCONTROL button = wnd as WCONTROL;
-            return button == null ? 0 : button.Check | (button.Pushed ? 4 : 0) | (button.Focused ? 8 : 0);
+            PostMessageW(hwnd, msg, wParam, lParam);
+            return 0;
         }
-        wnd.Messages.Add((msg, wParam));
-        return 0;
+        WCONTROL button = window(hwnd) as WCONTROL;
+        return button == null ? 0 : button.Check | (button.Pushed ? 4 : 0) | (button.Focused ? 8 : 0);
     }
 
     public static int PostMessageW(int hwnd, uint msg, uint wParam, int lParam)
