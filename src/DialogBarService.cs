@@ -96,8 +96,7 @@ namespace UIFrameworkServices
                 {
                     // Only the low two bits of the reply are examined, and the result is true only
                     // when they equal 1; any other state counts as unchecked.
-                    bool bChecked = (SendMessageW(wControl_getSafeHWND(pWndControl), 242, 0, 0) & 3) == 1;
-                    return bChecked;
+                    return (SendMessageW(wControl_getSafeHWND(pWndControl), BM_GETSTATE, 0, 0) & 3) == 1;
                 }
                 return false;
             }

@@ -10,7 +10,7 @@ using System.Drawing;
 public static class NativeHost
 {
     public const uint ID_Resize = 0x8001;
-    const uint BM_GETSTATE = 242;
+    public const uint BM_GETSTATE = 242;
 
     public static HashSet<IntPtr> CancelledScopes = new HashSet<IntPtr>();
     public static bool DebugMode;
