@@ -21,8 +21,7 @@ namespace UIFrameworkServices
             {
                 // The handle is reinterpreted, not checked; the caller must pass a live native
                 // scope instance.
-                var p = (void*)scopeInstance;
-                return revitCommandIsCanceled(p);
+                return revitCommandIsCanceled((void*)scopeInstance);
             }
         }
 

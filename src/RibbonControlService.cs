@@ -81,9 +81,8 @@ namespace UIFrameworkServices
                     MFCMainFrame pMainFrm = revitGetMainFrm();
                     if (pMainFrm != null)
                     {
-                        int hwnd = wWnd_getSafeHWND(pMainFrm);
                         // The int handle is reinterpreted as uint, so its bits are kept unchanged.
-                        return (uint)hwnd;
+                        return (uint)wWnd_getSafeHWND(pMainFrm);
                     }
                     return 0;
                 }
