@@ -12,14 +12,14 @@ namespace UIFrameworkServices
 			    {
 				    // The lookup may return null or an object of another type, so both cases are
 				    // checked before the cast.
-				    AObject pADesignOptionMgr = (AObject)pAppInfo.GetInfo(AppInfoType.ADesignOptionMgr);
+				    AObject pADesignOptionMgr = pAppInfo.GetInfo(AppInfoType.ADesignOptionMgr);
 				    if(pADesignOptionMgr != null)
 				    {
 					    // The native kind check returns nonzero on a match, so the cast below only
 					    // runs for a DesignOptionMgr.
-					    if((pADesignOptionMgr.IsKindOf(DesignOptionMgr.GetClassRT())) != 0)
+					    if(pADesignOptionMgr.IsKindOf(DesignOptionMgr.GetClassRT()) != 0)
 					    {
-						    ((DesignOptionMgr)(pADesignOptionMgr)).FinishOptionModeChange();
+						    ((DesignOptionMgr)pADesignOptionMgr).FinishOptionModeChange();
 					    }
 				    }
 			    }
