@@ -7,12 +7,12 @@ namespace UIFrameworkServices
 		    unsafe
 		    {
 			    // Does nothing when there is no current document.
-			    ADocument pAppInfo = revitGetADocument();
-			    if(pAppInfo != null)
+			    ADocument pADocument = revitGetADocument();
+			    if(pADocument != null)
 			    {
 				    // The lookup may return null or an object of another type, so both cases are
 				    // checked before the cast.
-				    AObject pADesignOptionMgr = pAppInfo.GetInfo(AppInfoType.ADesignOptionMgr);
+				    AObject pADesignOptionMgr = pADocument.GetInfo(AppInfoType.ADesignOptionMgr);
 				    if(pADesignOptionMgr != null)
 				    {
 					    // The native kind check returns nonzero on a match, so the cast below only
