@@ -35,7 +35,7 @@ namespace UIFrameworkServices
                     {
                         icon = API_GetProductIconInfo();
                     }
-                    // The native call gives the handle as an int, which is widened to IntPtr.
+                    // The native call gives the handle as a number, which is wrapped in an IntPtr.
                     IntPtr hicon = new IntPtr(wIconData_getHicon(icon));
                     // Icon.FromHandle does not take ownership, so the returned Icon does not
                     // destroy the handle when it is disposed.
